@@ -127,7 +127,7 @@ namespace PCAnalyzer
                         res.Error = $"HTTP {res.StatusCode}: {Shorten(text, 300)}";
                         // Only 5xx and 429 are retried; with the 800 ms step the waits are 800,
                         // 1600, 2400 ms, and no wait follows the last attempt.
-                        if ((int)httpRes.StatusCode >= 500 || httpRes.StatusCode == System.Net.HttpStatusCode.TooManyRequests)
+                        if ((int)httpRes.StatusCode >= 500 || (int)httpRes.StatusCode == 429)
                         {
                             if (attempt < attempts) await Task.Delay(800 * attempt);
                             continue;
@@ -162,7 +162,7 @@ namespace PCAnalyzer
             {
                 UseDefaultCredentials = false,
                 AllowAutoRedirect = true,
-                AutomaticDecompression = System.Net.DecompressionMethods.All
+                AutomaticDecompression = System.Net.DecompressionMethods.GZip | System.Net.DecompressionMethods.Deflate
             };
             HttpClient client = new HttpClient(handler)
             {

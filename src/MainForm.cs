@@ -36,6 +36,8 @@ namespace PCAnalyzer
         private HardwareData _data = new();
         private string _hardwareId = "";
         private BenchmarkResult? _bench;
+        // The task that the last analyse or benchmark click started; the upload awaits it.
+        private System.Threading.Tasks.Task _work = System.Threading.Tasks.Task.CompletedTask;
 
         public MainForm()
         {
@@ -76,7 +78,7 @@ namespace PCAnalyzer
             // Hardware collection and ID computation run off the UI thread. Their results are
             // handed back through Invoke, because the fields and controls may only be touched on
             // the UI thread.
-            System.Threading.Tasks.Task.Run(() =>
+            _work = System.Threading.Tasks.Task.Run(() =>
             {
                 var data = HardwareInfo.Collect();
                 string id = HardwareId.Compute(data);
@@ -94,7 +96,7 @@ namespace PCAnalyzer
         private void btnBenchmark_Click(object? sender, EventArgs e)
         {
             SetBusy(true, "Benchmark läuft (ca. 5 Sekunden)...");
-            System.Threading.Tasks.Task.Run(() =>
+            _work = System.Threading.Tasks.Task.Run(() =>
             {
                 // The benchmark length comes from the loaded config. The "5 seconds" in the status
                 // text is fixed and does not follow that value.
@@ -150,6 +152,7 @@ namespace PCAnalyzer
                     "Hinweis", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (ans != DialogResult.Yes) return;
                 btnAnalyze.PerformClick();
+                await _work;
                 if (string.IsNullOrWhiteSpace(_hardwareId)) return;
             }
             // Benchmark empfehlen
@@ -157,7 +160,7 @@ namespace PCAnalyzer
             {
                 var ans = MessageBox.Show("Kein Benchmark vorhanden. Jetzt Benchmark starten (ca. 5 Sekunden)?",
                     "Hinweis", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (ans == DialogResult.Yes) { btnBenchmark.PerformClick(); if (_bench == null) return; }
+                if (ans == DialogResult.Yes) { btnBenchmark.PerformClick(); await _work; if (_bench == null) return; }
             }
 
             SetBusy(true, "Lade zu www.belrarix.example/verkauf hoch ...");
@@ -409,6 +412,7 @@ namespace PCAnalyzer
             pnlInfo.Controls.Add(lblInfo);
             pnlInfo.Dock = DockStyle.Fill;
             pnlInfo.Padding = new Padding(16, 0, 16, 0);
+            pnlInfo.Size = new Size(712, 340);
             // 
             // lblInfo
             // 
@@ -454,7 +458,7 @@ namespace PCAnalyzer
             pnlLink.Controls.Add(lblLinkCaption);
             pnlLink.Controls.Add(btnOpenLink);
             pnlLink.Dock = DockStyle.Bottom;
-            pnlLink.Height = 44;
+            pnlLink.Size = new Size(712, 44);
             // 
             // lblLinkCaption
             // 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
+using System.Xml;
 using Microsoft.Win32;
  
 namespace PCAnalyzer
@@ -249,6 +250,111 @@ namespace PCAnalyzer
             chlstRegistries.Items.Clear();
             Thread thread = new Thread(doWork);
             thread.Start();
+        }
+
+        private void doWork()
+        {
+            // Like ListaProcessi, the scan reruns on the UI thread, which owns the list and the
+            // status label.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(doWork));
+                return;
+            }
+            CaricaImpostazioni();
+            foreach (RegistryKey root in new RegistryKey[] { Registry.LocalMachine, Registry.CurrentUser })
+            {
+                using (RegistryKey run = root.OpenSubKey(Valore.RunKey))
+                {
+                    if (run != null)
+                    {
+                        foreach (string name in run.GetValueNames())
+                        {
+                            string value = Convert.ToString(run.GetValue(name));
+                            if (isReportMicrosoftItems || !isMicrosoftFile(value))
+                                chlstRegistries.Items.Add(run.Name + "\\" + name + " = " + value);
+                        }
+                    }
+                }
+                using (RegistryKey ie = root.OpenSubKey(Valore.InternetExplorerKey))
+                {
+                    if (ie != null)
+                    {
+                        foreach (string page in Valore.InternetExplorerPages)
+                        {
+                            string value = Convert.ToString(ie.GetValue(page));
+                            if (value != "" && (isDontIgnoreSafeDomains || !isSafeDomain(value)))
+                                chlstRegistries.Items.Add(ie.Name + "\\" + page + " = " + value);
+                        }
+                    }
+                }
+            }
+            string hostsFile;
+            using (HOSTS classHosts = new HOSTS())
+            {
+                hostsFile = Environment.SystemDirectory + classHosts.GetHostsFinalPath();
+            }
+            if (!isDontScanHOSTSfile && File.Exists(hostsFile))
+            {
+                foreach (string line in File.ReadAllLines(hostsFile))
+                {
+                    if (line.Trim() != "" && !line.TrimStart().StartsWith("#"))
+                        chlstRegistries.Items.Add("HOSTS: " + line.Trim());
+                }
+            }
+            Status.Text = strStatus;
+        }
+
+        /// <summary>
+        /// Reads the options that Settings writes; without the file all four are false.
+        /// </summary>
+        private void CaricaImpostazioni()
+        {
+            isReportMicrosoftItems = isDontScanHOSTSfile = isAlwaysBackupbeforechanges = isDontIgnoreSafeDomains = false;
+            if (!File.Exists(Application.StartupPath + @"\PCAnalyzerSettings.xml"))
+                return;
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(Application.StartupPath + @"\PCAnalyzerSettings.xml");
+            foreach (XmlNode option in xmlDoc.GetElementsByTagName("option"))
+            {
+                bool value = option.InnerXml == "True";
+                switch (option.Attributes["name"].Value)
+                {
+                    case "Report Microsoft Items": isReportMicrosoftItems = value; break;
+                    case "Dont Scan HOSTS file": isDontScanHOSTSfile = value; break;
+                    case "Always Backup before changes": isAlwaysBackupbeforechanges = value; break;
+                    case "Dont ignore safe domains": isDontIgnoreSafeDomains = value; break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A Run value is a command line: the program is its quoted part, or the text up to ".exe".
+        /// </summary>
+        private bool isMicrosoftFile(string command)
+        {
+            string file = command.StartsWith("\"") ? command.Split('"')[1] : command;
+            int exe = file.IndexOf(".exe", StringComparison.OrdinalIgnoreCase);
+            if (exe > 0) file = file.Substring(0, exe + 4);
+            if (!File.Exists(file)) return false;
+            string company = FileVersionInfo.GetVersionInfo(file).CompanyName;
+            return company != null && company.IndexOf("Microsoft", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (Settings settings = new Settings())
+            {
+                settings.ShowDialog(this);
+            }
+        }
+
+        private void cmdCheckFilesExistence_Click(object sender, EventArgs e)
+        {
+            using (FilesExistence filesExistence = new FilesExistence())
+            {
+                filesExistence.ShowDialog(this);
+            }
         }
 	}
 }

@@ -184,10 +184,12 @@ namespace PCAnalyzer
             // 
             // chlstRegistries
             // 
-            this.chlstRegistries.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chlstRegistries.FormattingEnabled = true;
             this.chlstRegistries.HorizontalScrollbar = true;
+            this.chlstRegistries.IntegralHeight = false;
+            this.chlstRegistries.Location = new System.Drawing.Point(8, 20);
             this.chlstRegistries.Name = "chlstRegistries";
+            this.chlstRegistries.Size = new System.Drawing.Size(544, 254);
             this.chlstRegistries.TabIndex = 0;
             // 
             // cmdScan

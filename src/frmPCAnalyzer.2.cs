@@ -58,6 +58,10 @@ namespace PCAnalyzer
 
                 lstProcesses.Items.Clear();
                 Process[] processes = Process.GetProcesses();
+                Processi = new string[processes.Length];
+                PID = new int[processes.Length];
+                strVersion = new string[processes.Length];
+                strCompany = new string[processes.Length];
                 ushort usertot = 0;
                 // The arrays are indexed by the process's position in processes, not by its
                 // position in the list box.
@@ -130,9 +134,8 @@ namespace PCAnalyzer
             int lastIndex = strProcesso.LastIndexOf('\\');
             strProcesso = strProcesso.Substring(lastIndex+1,strProcesso.Length - lastIndex - 1);
             strProcesso = strProcesso.Remove(strProcesso.Length - 4, 4);
-            // The match is by name, so every running process with that name is ended, not only the
-            // selected PID.
-            Process[] p = Process.GetProcessesByName(strProcesso);
+            // Only the process with the selected PID is ended, not every process with that name.
+            Process[] p = Array.FindAll(Process.GetProcesses(), x => x.Id.ToString() == lstProcesses.SelectedItem.ToString().Split('\t')[0]);
 
 			try
 			{
@@ -200,7 +203,8 @@ namespace PCAnalyzer
 
                 // Delete a file by using MoveFileEx with the 
                 // MOVEFILE_DELAY_UNTIL_REBOOT flag, which is defined as 4.
-                MoveFileEx(file1, null, 4);
+                if (!MoveFileEx(file1, null, 4))
+                    System.Windows.Forms.MessageBox.Show(new Win32Exception().Message, "PCAnalyzer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
            

@@ -16,10 +16,10 @@ namespace PCAnalyzer
         private const int MOVEFILE_DELAY_UNTIL_REBOOT = 4;
 
         /// <summary>
-        /// Failure shows up only as a false return. SetLastError is not set, so the Win32 error
-        /// code is not kept for Marshal.GetLastWin32Error.
+        /// Failure shows up only as a false return. SetLastError keeps the Win32 error code for
+        /// Marshal.GetLastWin32Error.
         /// </summary>
-        [System.Runtime.InteropServices.DllImport("kernel32.dll", PreserveSig = true)]
+        [System.Runtime.InteropServices.DllImport("kernel32.dll", PreserveSig = true, SetLastError = true)]
         private static extern bool MoveFileEx(string lpExistingFileName, string lpNewFileName, int dwFlags);
 
         /// <summary>

@@ -6,23 +6,45 @@ using Microsoft.Win32;
 
 namespace PCAnalyzer.Tests
 {
+    /// <summary>Answers each message box that opens while it runs with Yes, and records its caption.</summary>
+    internal sealed class MessageBoxAnswerer : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+        public readonly List<string> Captions = new List<string>();
+
+        public MessageBoxAnswerer()
+        {
+            _timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    Captions.Add(box.Text);
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose() => _timer.Dispose();
+    }
+
     /// <summary>The screens of the older version, opened under X (xvfb-run).</summary>
     public class OlderScreensTests
     {
         private static readonly string SettingsFile = Application.StartupPath + @"\PCAnalyzerSettings.xml";
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(form);
         }
 
-        private static void Click(object form, string handler)
+        internal static void Click(object form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(form, new object?[] { null, EventArgs.Empty });
         }
 
         /// <summary>Pumps messages, so the worker threads' Invoke calls run, until done.</summary>
-        private static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!done())
@@ -128,6 +150,38 @@ namespace PCAnalyzer.Tests
             finally
             {
                 File.Delete(SettingsFile);
+            }
+        }
+
+        [Fact]
+        public void Processes_ListsMoreThan200_AndKillEndsOnlyTheSelectedPid()
+        {
+            List<Process> sleepers = Enumerable.Range(0, 201).Select(_ => Process.Start("sleep", "60")).ToList();
+            try
+            {
+                using (frmPCAnalyzer main = new frmPCAnalyzer())
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+                {
+                    main.Show();
+                    ListBox list = Field<ListBox>(main, "lstProcesses");
+                    Label count = Field<Label>(main, "lblProcessNumber");
+                    count.Text = "";
+                    Click(main, "cmdRefreshList_Click");
+                    PumpUntil(() => count.Text != "");
+                    Assert.Empty(boxes.Captions);
+                    Assert.All(sleepers, s => Assert.Contains(list.Items.Cast<string>(), i => i.StartsWith(s.Id + "\t")));
+
+                    list.SelectedItem = list.Items.Cast<string>().First(i => i.StartsWith(sleepers[0].Id + "\t"));
+                    count.Text = "";
+                    Click(main, "cmdKillProcess_Click");
+                    PumpUntil(() => count.Text != "");
+                    Assert.True(sleepers[0].WaitForExit(5000));
+                    Assert.False(sleepers[1].HasExited);
+                }
+            }
+            finally
+            {
+                foreach (Process sleeper in sleepers) { if (!sleeper.HasExited) sleeper.Kill(); }
             }
         }
 

@@ -80,16 +80,27 @@ namespace PCAnalyzer
             // the UI thread.
             _work = System.Threading.Tasks.Task.Run(() =>
             {
-                var data = HardwareInfo.Collect();
-                string id = HardwareId.Compute(data);
-                Invoke(new Action(() =>
+                try
                 {
-                    _data = data;
-                    _hardwareId = id;
-                    lblDeviceId.Text = id;
-                    RefreshInfo();
-                    SetBusy(false, "Analyse abgeschlossen - ggf. jetzt Benchmark starten");
-                }));
+                    var data = HardwareInfo.Collect();
+                    string id = HardwareId.Compute(data);
+                    Invoke(new Action(() =>
+                    {
+                        _data = data;
+                        _hardwareId = id;
+                        lblDeviceId.Text = id;
+                        RefreshInfo();
+                        SetBusy(false, "Analyse abgeschlossen - ggf. jetzt Benchmark starten");
+                    }));
+                }
+                catch (Exception ex)
+                {
+                    Invoke(new Action(() =>
+                    {
+                        SetBusy(false, "Analyse fehlgeschlagen");
+                        MessageBox.Show("Hardware konnte nicht ausgelesen werden: " + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                }
             });
         }
 
@@ -217,6 +228,8 @@ namespace PCAnalyzer
         {
             var lbl = sender as LinkLabel;
             string url = lbl?.Text ?? "";
+            // Impressum and Datenschutz show a plain word; their pages lie on the marketplace site.
+            if (!url.StartsWith("www.")) url = "www.belrarix.example/" + url.ToLowerInvariant();
             if (url.StartsWith("www.")) url = "https://" + url;
             OpenUrl(url);
         }

@@ -1,7 +1,9 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Text.Json;
+using System.Windows.Forms;
 
 // The window tests and the settings file tests share process-wide state.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -84,6 +86,28 @@ namespace PCAnalyzer.Tests
             result = await MarketplaceSender.SendAsync(server.Config(), "t", "A1", "{}", "{}");
             Assert.True(result.Success);
             Assert.False(result.Updated);
+        }
+
+        [Fact]
+        public void UploadClick_BeforeAnalysis_AnalysesAndUploadsInTheSameClick()
+        {
+            using FakeMarketplace server = new FakeMarketplace { Reply = "{\"id\":\"3\",\"url\":\"/verkauf/inserat.php?id=3\"}" };
+            using (MainForm form = new MainForm())
+            using (MessageBoxAnswerer boxes = new MessageBoxAnswerer())
+            {
+                form.Show();
+                AppConfig config = server.Config();
+                config.RunBenchmarkOnUpload = false;
+                typeof(MainForm).GetField("_cfg", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(form, config);
+                ToolStripStatusLabel status = OlderScreensTests.Field<ToolStripStatusLabel>(form, "lblStatus");
+
+                OlderScreensTests.Click(form, "btnUpload_Click");
+                OlderScreensTests.PumpUntil(() => status.Text.StartsWith("Hochgeladen"));
+
+                Assert.Equal(new[] { "Hinweis", "Erfolg" }, boxes.Captions);
+                string id = OlderScreensTests.Field<Label>(form, "lblDeviceId").Text;
+                Assert.Contains("\"hardware_id\":\"" + id + "\"", Assert.Single(server.Requests));
+            }
         }
 
         [Theory]

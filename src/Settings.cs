@@ -347,11 +347,11 @@ namespace PCAnalyzer
 			               "<option name=\"Dont ignore safe domains\">" + this.dont_ignore_safe_domains + "</option>" +
 			               "</Settings>");
 			
-			// A failed save is silently dropped and the dialog still closes.
+			// A failed save is reported like a failed delete, and the dialog still closes.
 			try
 			{
 				xmlDoc.Save(@Application.StartupPath + @"\PCAnalyzerSettings.xml");
-			} catch {}
+			} catch (Exception E) { MessageBox.Show(E.ToString()); }
 			
 			this.chkReportMicrosoftItems.Enabled = true;
 			this.chkAlwaysSaveBackup.Enabled = true;

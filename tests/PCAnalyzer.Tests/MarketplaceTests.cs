@@ -59,6 +59,17 @@ namespace PCAnalyzer.Tests
 
     public class MarketplaceTests
     {
+        /// <summary>
+        /// Runs the click handler's awaits on the form's thread. xunit may run each test on another
+        /// thread, and WinForms binds its own context to the first thread that used it.
+        /// </summary>
+        private sealed class FormContext : SynchronizationContext
+        {
+            private readonly Control _form;
+            public FormContext(Control form) { _form = form; }
+            public override void Post(SendOrPostCallback d, object? state) => _form.BeginInvoke(d, state);
+        }
+
         [Fact]
         public async Task Upload_PostsRawBlocks_AndReadsTheListing()
         {
@@ -100,9 +111,12 @@ namespace PCAnalyzer.Tests
                 config.RunBenchmarkOnUpload = false;
                 typeof(MainForm).GetField("_cfg", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(form, config);
                 ToolStripStatusLabel status = OlderScreensTests.Field<ToolStripStatusLabel>(form, "lblStatus");
+                SynchronizationContext previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new FormContext(form));
 
                 OlderScreensTests.Click(form, "btnUpload_Click");
                 OlderScreensTests.PumpUntil(() => status.Text.StartsWith("Hochgeladen"));
+                SynchronizationContext.SetSynchronizationContext(previous);
 
                 Assert.Equal(new[] { "Hinweis", "Erfolg" }, boxes.Captions);
                 string id = OlderScreensTests.Field<Label>(form, "lblDeviceId").Text;

@@ -61,7 +61,8 @@ namespace PCAnalyzer.Tests
     {
         /// <summary>
         /// Runs the click handler's awaits on the form's thread. xunit may run each test on another
-        /// thread, and WinForms binds its own context to the first thread that used it.
+        /// thread, and Mono's WinForms context posts to the first thread that used WinForms; with
+        /// AutoInstall off, the message boxes' controls don't put that context back.
         /// </summary>
         private sealed class FormContext : SynchronizationContext
         {
@@ -113,9 +114,11 @@ namespace PCAnalyzer.Tests
                 ToolStripStatusLabel status = OlderScreensTests.Field<ToolStripStatusLabel>(form, "lblStatus");
                 SynchronizationContext previous = SynchronizationContext.Current;
                 SynchronizationContext.SetSynchronizationContext(new FormContext(form));
+                WindowsFormsSynchronizationContext.AutoInstall = false;
 
                 OlderScreensTests.Click(form, "btnUpload_Click");
                 OlderScreensTests.PumpUntil(() => status.Text.StartsWith("Hochgeladen"));
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(previous);
 
                 Assert.Equal(new[] { "Hinweis", "Erfolg" }, boxes.Captions);

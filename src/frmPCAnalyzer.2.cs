@@ -127,14 +127,8 @@ namespace PCAnalyzer
 		{
 			// Qui viene ucciso il processo
             
-            string strProcesso = lstProcesses.SelectedItem.ToString().Substring(4, lstProcesses.SelectedItem.ToString().Length - 4).Replace("\t","");
-            // The item text is "PID\tpath". After the first four characters are dropped, the
-            // remaining text is cut after the last backslash and the four-character extension is
-            // removed. For example, "1234\tC:\App\foo.exe" becomes "foo".
-            int lastIndex = strProcesso.LastIndexOf('\\');
-            strProcesso = strProcesso.Substring(lastIndex+1,strProcesso.Length - lastIndex - 1);
-            strProcesso = strProcesso.Remove(strProcesso.Length - 4, 4);
-            // Only the process with the selected PID is ended, not every process with that name.
+            // The item text is "PID\tpath". Only the process with the selected PID is ended, not
+            // every process with that name.
             Process[] p = Array.FindAll(Process.GetProcesses(), x => x.Id.ToString() == lstProcesses.SelectedItem.ToString().Split('\t')[0]);
 
 			try

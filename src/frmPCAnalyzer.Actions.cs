@@ -193,11 +193,9 @@ namespace PCAnalyzer
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
-                string file1 = openFileDialog1.FileName;
-
                 // Delete a file by using MoveFileEx with the 
                 // MOVEFILE_DELAY_UNTIL_REBOOT flag, which is defined as 4.
-                if (!MoveFileEx(file1, null, 4))
+                if (!MoveFileEx(openFileDialog1.FileName, null, MOVEFILE_DELAY_UNTIL_REBOOT))
                     System.Windows.Forms.MessageBox.Show(new Win32Exception().Message, "PCAnalyzer", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 

@@ -256,7 +256,7 @@ namespace PCAnalyzer
 			CaricaLingua();
 			
 			// With no settings file every box stays unchecked and every flag stays false.
-			if (File.Exists(@Application.StartupPath + @"\PCAnalyzerSettings.xml"))
+			if (File.Exists(Application.StartupPath + @"\PCAnalyzerSettings.xml"))
 				CaricaImpostazioni();
 		}
 		
@@ -322,11 +322,11 @@ namespace PCAnalyzer
 			}
 			
 			// A failed delete is reported and the save still goes on.
-			if (File.Exists(@Application.StartupPath + @"\PCAnalyzerSettings.xml"))
+			if (File.Exists(Application.StartupPath + @"\PCAnalyzerSettings.xml"))
 			{
 				try
 				{
-					File.Delete(@Application.StartupPath + @"\PCAnalyzerSettings.xml");
+					File.Delete(Application.StartupPath + @"\PCAnalyzerSettings.xml");
 				}
 				catch (Exception E)
 				{
@@ -350,7 +350,7 @@ namespace PCAnalyzer
 			// A failed save is reported like a failed delete, and the dialog still closes.
 			try
 			{
-				xmlDoc.Save(@Application.StartupPath + @"\PCAnalyzerSettings.xml");
+				xmlDoc.Save(Application.StartupPath + @"\PCAnalyzerSettings.xml");
 			} catch (Exception E) { MessageBox.Show(E.ToString()); }
 			
 			this.chkReportMicrosoftItems.Enabled = true;

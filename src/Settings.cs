@@ -30,7 +30,7 @@ namespace PCAnalyzer
 		private GroupBox groupBoxSettings_Core_Scan;
 		private CheckBox chkScanHOSTS;
 		private CheckBox chkReportMicrosoftItems;
-		private TabControl tabPage;
+		private TabControl tabControl;
 		private CheckBox chkAlwaysSaveBackup;
 		private CheckBox chkIgnoreSafeDomains;
 		
@@ -57,10 +57,10 @@ namespace PCAnalyzer
 			this.chkAlwaysSaveBackup = new System.Windows.Forms.CheckBox();
 			this.chkScanHOSTS = new System.Windows.Forms.CheckBox();
 			this.chkReportMicrosoftItems = new System.Windows.Forms.CheckBox();
-			this.tabPage = new System.Windows.Forms.TabControl();
+			this.tabControl = new System.Windows.Forms.TabControl();
 			this.tabSettings_Scan.SuspendLayout();
 			this.groupBoxSettings_Core_Scan.SuspendLayout();
-			this.tabPage.SuspendLayout();
+			this.tabControl.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// tabSettings_Scan
@@ -156,22 +156,22 @@ namespace PCAnalyzer
 			this.chkReportMicrosoftItems.UseVisualStyleBackColor = true;
 			this.chkReportMicrosoftItems.CheckedChanged += new System.EventHandler(this.chkReportMicrosoftItems_CheckedChanged);
 			// 
-			// tabPage
+			// tabControl
 			// 
-			this.tabPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			this.tabPage.Controls.Add(this.tabSettings_Scan);
-			this.tabPage.Location = new System.Drawing.Point(0, -1);
-			this.tabPage.Name = "tabPage";
-			this.tabPage.SelectedIndex = 0;
-			this.tabPage.Size = new System.Drawing.Size(437, 270);
-			this.tabPage.TabIndex = 0;
+			this.tabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.tabControl.Controls.Add(this.tabSettings_Scan);
+			this.tabControl.Location = new System.Drawing.Point(0, -1);
+			this.tabControl.Name = "tabControl";
+			this.tabControl.SelectedIndex = 0;
+			this.tabControl.Size = new System.Drawing.Size(437, 270);
+			this.tabControl.TabIndex = 0;
 			// 
 			// Settings
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(435, 269);
-			this.Controls.Add(this.tabPage);
+			this.Controls.Add(this.tabControl);
 			this.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Icon = resources.GetObject("$this.Icon") as System.Drawing.Icon;
@@ -186,7 +186,7 @@ namespace PCAnalyzer
 			this.tabSettings_Scan.ResumeLayout(false);
 			this.groupBoxSettings_Core_Scan.ResumeLayout(false);
 			this.groupBoxSettings_Core_Scan.PerformLayout();
-			this.tabPage.ResumeLayout(false);
+			this.tabControl.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		

@@ -149,18 +149,18 @@ namespace PCAnalyzer
 			else
 			{
 				// Lines is derived from Text, so it is copied before Text is cleared.
-				string[] temp_var = new string[textBoxFiles.Lines.Length];
-				ushort i1 = 0;
+				string[] lines = new string[textBoxFiles.Lines.Length];
+				ushort lineIndex = 0;
 				foreach (string line in textBoxFiles.Lines)
 				{
-					temp_var[i1] = line;
-					i1++;
+					lines[lineIndex] = line;
+					lineIndex++;
 				}
 				
 				textBoxFiles.Text = string.Empty;
 				ushort i = 0;
 				
-				foreach (string file in temp_var)
+				foreach (string file in lines)
 				{
 					// Blank lines and paths File.Exists rejects, such as folders, are dropped.
 					if (File.Exists(file) == true)
@@ -174,7 +174,7 @@ namespace PCAnalyzer
 					}
 				}
 				
-				Array.Clear(temp_var, 0, temp_var.Length);
+				Array.Clear(lines, 0, lines.Length);
 				textBoxFiles.ReadOnly = false;
 				cmdCheckFiles.Enabled = true;
 			}

@@ -101,10 +101,10 @@ namespace System.Management
                 .Where(l => l.Contains(':'))
                 .GroupBy(l => l.Substring(0, l.IndexOf(':')).Trim())
                 .ToDictionary(g => g.Key, g => g.First().Substring(g.First().IndexOf(':') + 1).Trim())).ToList();
+            string maxKHz = Read("/sys/devices/system/cpu/cpu0/cpufreq/cpuinfo_max_freq");
             foreach (IGrouping<string, Dictionary<string, string>> package in cpus.GroupBy(c => Value(c, "physical id")))
             {
                 Dictionary<string, string> first = package.First();
-                string maxKHz = Read("/sys/devices/system/cpu/cpu0/cpufreq/cpuinfo_max_freq");
                 double mhz = maxKHz != "" ? double.Parse(maxKHz) / 1000 : double.Parse(Value(first, "cpu MHz", "0"), Globalization.CultureInfo.InvariantCulture);
                 yield return Props(
                     "Name", Value(first, "model name"),
